@@ -1,0 +1,14 @@
+[System.Serializable]
+public class muuttujat : UnityEngine.MonoBehaviour
+{
+  [System.NonSerialized()]
+  public static int kierros;
+  [System.NonSerialized()]
+  public static int VE;
+  
+  public virtual void start()
+  {
+    muuttujat.kierros = 0;
+    muuttujat.VE = 0;
+  }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class stressiMaara : MonoBehaviour {
+	public static float stressi;
+ 	public void start () {
+ 		stressi = 0;
+ 		global::stressi.IsGrowing = false; //järjestelmä muuttuu stressitason perusteella
+ 	}
+
+}
