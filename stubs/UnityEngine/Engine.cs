@@ -132,13 +132,13 @@ namespace UnityEngine
 				if (scene.Contains(target))
 					foreach (MonoBehaviour behaviour in target.components.OfType<MonoBehaviour>().ToList())
 						Send(behaviour, message, other);
-			foreach (MonoBehaviour behaviour in Behaviours(b => true))
+			foreach (MonoBehaviour behaviour in Behaviours(b => b.started))
 				Send(behaviour, "Update");
 			foreach (Coroutine coroutine in coroutines.ToList())
 				if (!coroutine.done && Ready(coroutine))
 					Step(coroutine);
 			Gui = new List<string>();
-			foreach (MonoBehaviour behaviour in Behaviours(b => true))
+			foreach (MonoBehaviour behaviour in Behaviours(b => b.started))
 				Send(behaviour, "OnGUI");
 
 			scene.RemoveAll(o => o.destroyed);
