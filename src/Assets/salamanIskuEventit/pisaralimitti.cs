@@ -9,7 +9,7 @@ public class pisaralaskuri : MonoBehaviour
 	{
 	}
 
-	public virtual void start()
+	public virtual void Start()
 	{
 		pisaralaskuri.misses = 0;
 	}

@@ -6,7 +6,7 @@ public class muuttujat : UnityEngine.MonoBehaviour
   [System.NonSerialized()]
   public static int VE;
   
-  public virtual void start()
+  public virtual void Start()
   {
     muuttujat.kierros = 0;
     muuttujat.VE = 0;
