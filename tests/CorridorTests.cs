@@ -19,7 +19,7 @@ public class CorridorTests : SceneTest
 		Engine.Run(50);
 		Assert.Equal(122, Vector3.Distance(tero.transform.position, new Vector3(0, -60, 5)), 3);
 		Assert.Equal(-0.33f, tero.renderer.material.mainTextureScale.x);
-		Assert.Contains(tero.renderer.material.mainTextureOffset.x, new[] { 0f, 0.66f });
+		Assert.Equal(0.66f, tero.renderer.material.mainTextureOffset.x);
 		Engine.Run(50);
 		Vector3 stop = tero.transform.position;
 		Assert.InRange(Vector3.Distance(stop, new Vector3(200, -55, 10)), 0, 3);

@@ -9,7 +9,7 @@ public class MenuTests : SceneTest
 	{
 		stressi.StressAccumulator = stressi.StressLevel = 30;
 		stressi.pisteet = 3;
-		LevelButton start = New<LevelButton>("aloita", typeof(Renderer));
+		LevelMenuButton start = New<LevelMenuButton>("aloita", typeof(Renderer));
 		start.level = 3;
 		Engine.Run();
 		Assert.Equal((0f, 0f, 0), (stressi.StressAccumulator, stressi.StressLevel, stressi.pisteet));
@@ -29,7 +29,7 @@ public class MenuTests : SceneTest
 	[Fact]
 	public void ButtonReleasedAfterTheMouseLeftDoesNothing()
 	{
-		LevelMenuButton button = New<LevelMenuButton>("valikko", typeof(Renderer));
+		LevelButton button = New<LevelButton>("valikko", typeof(Renderer));
 		button.level = 2;
 		Engine.Run();
 		Engine.Click(button.gameObject);

@@ -22,7 +22,7 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool destroyed;
 
-		public GameObject(string name)
+		internal GameObject(string name)
 		{
 			this.name = name;
 			AddComponent(typeof(Transform));
@@ -33,7 +33,7 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
 		public Component GetComponent(Type type) => components.Find(type.IsInstanceOfType);
 
-		public Component AddComponent(Type type)
+		internal Component AddComponent(Type type)
 		{
 			var component = (Component)Activator.CreateInstance(type);
 			component.gameObject = this;
