@@ -54,7 +54,7 @@ static class Program
 				Set(words[1], Rest(line, 2));
 				break;
 			case "key":
-				Engine.Press(words.Skip(1).Select(k => Enum.TryParse(k, out KeyCode code) ? Input.Name(code) : k.ToLowerInvariant()).ToArray());
+				Engine.Press(words.Skip(1).Select(k => Enum.GetNames<KeyCode>().Contains(k) ? Input.Name(Enum.Parse<KeyCode>(k)) : k.ToLowerInvariant()).ToArray());
 				break;
 			case "axis":
 				Engine.Axis(words[1], Number(words[2]));
