@@ -62,6 +62,9 @@ static class Program
 			case "click":
 				Engine.Click(Find(words[1]));
 				break;
+			case "hover":
+				Engine.Hover(Find(words[1]));
+				break;
 			case "leave":
 				Engine.Leave(Find(words[1]));
 				break;
@@ -98,6 +101,12 @@ static class Program
 
 	static float Number(string text) => float.Parse(text, CultureInfo.InvariantCulture);
 
+	static Color Colour(string text)
+	{
+		float[] rgba = text.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(Number).ToArray();
+		return new Color(rgba[0], rgba[1], rgba[2], rgba[3]);
+	}
+
 	static string Rest(string line, int words) => line.Trim().Split(' ', words + 1, StringSplitOptions.RemoveEmptyEntries)[words];
 
 	static void Set(string target, string text)
@@ -113,6 +122,7 @@ static class Program
 			field.SetValue(part,
 				type == typeof(GameObject) ? Find(text)
 				: type == typeof(Transform) ? Find(text).transform
+				: type == typeof(Color) ? Colour(text)
 				: Engine.IsPlaceholder(type) ? Engine.Placeholder(type, text)
 				: type == typeof(string) || type == typeof(object) ? text.Replace("\\n", "\n")
 				: Convert.ChangeType(text, type, CultureInfo.InvariantCulture));

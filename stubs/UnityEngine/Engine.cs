@@ -69,6 +69,7 @@ namespace UnityEngine
 		public static void Press(params string[] names) => nextKeys.UnionWith(names);
 		public static void Axis(string name, float value) => axes[name] = value;
 		public static void Button(string label) => nextClicks.Add(label);
+		public static void Hover(GameObject target) => messages.Add((target, "OnMouseEnter", null));
 		public static void Leave(GameObject target) => messages.Add((target, "OnMouseExit", null));
 		public static void Touch(GameObject a, GameObject b) => Trigger("OnTriggerEnter", a, b);
 		public static void Part(GameObject a, GameObject b) => Trigger("OnTriggerExit", a, b);
@@ -76,7 +77,7 @@ namespace UnityEngine
 		// The mouse enters the object, and the button is released over it after the frame's moves.
 		public static void Click(GameObject target)
 		{
-			messages.Add((target, "OnMouseEnter", null));
+			Hover(target);
 			releases.Add(target);
 		}
 
