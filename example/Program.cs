@@ -125,6 +125,7 @@ static class Program
 				: type == typeof(Color) ? Colour(text)
 				: Engine.IsPlaceholder(type) ? Engine.Placeholder(type, text)
 				: type == typeof(string) || type == typeof(object) ? text.Replace("\\n", "\n")
+				: type.IsEnum ? Enum.Parse(type, text)
 				: Convert.ChangeType(text, type, CultureInfo.InvariantCulture));
 			return;
 		}
