@@ -29,9 +29,7 @@ public class merkinKlikkaus : MonoBehaviour
 
 	public virtual void OnMouseUp()
 	{
-		bool expected = true;
-		bool clicked = this.onPaalla == expected;
-		if ( clicked )
+		if ( this.onPaalla )
 		{
 			pelaajaLiike.moveto = this.paikka;
 		}

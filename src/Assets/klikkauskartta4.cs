@@ -20,9 +20,7 @@ public class klikkaus : MonoBehaviour
 
 	public virtual void OnMouseUp()
 	{
-		bool expected = true;
-		bool clicked = this.onPaalla == expected;
-		if ( clicked )
+		if ( this.onPaalla )
 		{
 			Application.LoadLevel(2);
 		}

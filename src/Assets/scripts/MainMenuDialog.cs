@@ -23,8 +23,7 @@ public class MainMenuDialog : MonoBehaviour
 	
 	public virtual void  OnMouseUp()
 	{
-		bool x = true;
-		if (this.onPaalla == x)
+		if (this.onPaalla)
 		{
 			this.doWindow0 = true;
 		}

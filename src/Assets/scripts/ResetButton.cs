@@ -23,8 +23,7 @@ public class ResetButton : MonoBehaviour
 	
 	public virtual void  OnMouseUp()
 	{
-		bool x = true;
-		if (this.onPaalla == x)
+		if (this.onPaalla)
 		{
 			alusta();
 			Application.LoadLevel(0);

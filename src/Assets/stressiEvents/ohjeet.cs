@@ -41,9 +41,7 @@ public class ohjeruutuKamera : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool started = Kamera.started;
-		bool waiting = !started;
-		if ( waiting )
+		if ( !Kamera.started )
 		{
 			if ( !((Input.GetKeyDown("enter") || Input.GetKeyDown("return"))) )
 			{

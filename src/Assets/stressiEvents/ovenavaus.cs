@@ -22,9 +22,7 @@ public class DoorPrompt : MonoBehaviour
 
 	public virtual void OnMouseUp()
 	{
-		bool expected = true;
-		bool clicked = this.onPaalla == expected;
-		if ( clicked )
+		if ( this.onPaalla )
 		{
 			doWindow0 = true;
 		}

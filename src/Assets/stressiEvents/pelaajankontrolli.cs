@@ -32,14 +32,12 @@ public class pelaajaLiike : MonoBehaviour
 		{
 			this.renderer.material.mainTextureScale = new Vector2(0.33f, 1);
 			bool arrived = (Vector3.Distance(this.transform.position, pelaajaLiike.moveto) <= 3);
-			bool moving = !arrived;
-			if ( moving )
+			if ( !arrived )
 			{
 				bool nextFrame = RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", RuntimeServices.InvokeBinaryOperator("op_Subtraction", Time.time, this.lastUpdate), 0.2f));
 				if ( nextFrame )
 				{
-					int frame = this.currFrame;
-					switch (frame)
+					switch (this.currFrame)
 					{
 						case 1:
 						{
@@ -70,14 +68,12 @@ public class pelaajaLiike : MonoBehaviour
 		{
 			this.renderer.material.mainTextureScale = new Vector2(-0.33f, 1);
 			bool arrived = (Vector3.Distance(this.transform.position, pelaajaLiike.moveto) <= 3);
-			bool moving = !arrived;
-			if ( moving )
+			if ( !arrived )
 			{
 				bool nextFrame = RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", RuntimeServices.InvokeBinaryOperator("op_Subtraction", Time.time, this.lastUpdate), 0.2f));
 				if ( nextFrame )
 				{
-					int frame = this.currFrame;
-					switch (frame)
+					switch (this.currFrame)
 					{
 						case 1:
 						{
