@@ -67,8 +67,7 @@ public class TutorialSequence : MonoBehaviour
 	public void eteenpain()
 	{
 		this.vaihe++;
-		int current = this.vaihe;
-		switch (current)
+		switch (this.vaihe)
 		{
 			case 1:
 			{

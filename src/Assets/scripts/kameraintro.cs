@@ -71,81 +71,80 @@ public class kameraintro : MonoBehaviour
 	public virtual void  eteenpain()
 	{
 		this.vaihe++;
-		int x = this.vaihe;
-		if (x == 1)
+		if (this.vaihe == 1)
 		{
 			this.teksti = this.teksti2;
 			print("case 1");
 		}
 		else
 		{
-			if (x == 2)
+			if (this.vaihe == 2)
 			{
 				print("case 2");
 				Application.LoadLevel(this.seurLevel);
 			}
 			else
 			{
-				if (x == 3)
+				if (this.vaihe == 3)
 				{
 					this.teksti = this.teksti4;
 					print("case 3");
 				}
 				else
 				{
-					if (x == 4)
+					if (this.vaihe == 4)
 					{
 						this.teksti = this.teksti5;
 						print("case 4");
 					}
 					else
 					{
-						if (x == 5)
+						if (this.vaihe == 5)
 						{
 							print("case 5");
 						}
 						else
 						{
-							if (x == 6)
+							if (this.vaihe == 6)
 							{
 								this.teksti = this.teksti7;
 								print("case 6");
 							}
 							else
 							{
-								if (x == 7)
+								if (this.vaihe == 7)
 								{
 									this.teksti = this.teksti8;
 									print("case 7");
 								}
 								else
 								{
-									if (x == 8)
+									if (this.vaihe == 8)
 									{
 										this.teksti = this.teksti9;
 										print("case 8");
 									}
 									else
 									{
-										if (x == 9)
+										if (this.vaihe == 9)
 										{
 											this.teksti = this.teksti10;
 										}
 										else
 										{
-											if (x == 10)
+											if (this.vaihe == 10)
 											{
 												this.teksti = this.teksti11;
 											}
 											else
 											{
-												if (x == 11)
+												if (this.vaihe == 11)
 												{
 													this.teksti = this.teksti12;
 												}
 												else
 												{
-													if (x == 12)
+													if (this.vaihe == 12)
 													{
 														this.teksti = this.teksti13;
 													}

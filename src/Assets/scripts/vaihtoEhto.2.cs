@@ -38,22 +38,21 @@ public class ChoiceButton : UnityEngine.MonoBehaviour
       this.valittu = true;
       UnityEngine.GameObject skripti = UnityEngine.GameObject.Find("tekstiObjekti");
       UnityEngine.TextMesh textMesh = ((UnityEngine.TextMesh)skripti.GetComponent(typeof(UnityEngine.TextMesh)));
-      int x = this.muuta;
-      if (x == 1)
+      if (this.muuta == 1)
       {
         textMesh.text = "Miksi? Ai koska sinun kaltaisesi\nluuseri käskee? Hah, turha luulo!";
         ChoiceButton.vaihtoehto = this.vaihtoehtoNro;
       }
       else
       {
-        if (x == 2)
+        if (this.muuta == 2)
         {
           textMesh.text = "Niinkö? No mitäs sitten toljotat siinä?";
           ChoiceButton.vaihtoehto = this.vaihtoehtoNro;
         }
         else
         {
-          if (x == 3)
+          if (this.muuta == 3)
           {
             textMesh.text = "Haloo!? Etkö kuullut mitä sanoin?\nYritätkö mukamas esittää kovista? Hah!";
             ChoiceButton.vaihtoehto = this.vaihtoehtoNro;

@@ -120,11 +120,9 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
     UnityEngine.TextMesh z = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(this.OptionThreeObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
     UnityEngine.TextMesh @as = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(this.ContinueObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
     UnityEngine.TextMesh by = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(this.QuestionObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
-    int cf = this.kiekka;
-    if (cf == 1)
+    if (this.kiekka == 1)
     {
-      int cg = this.veNro;
-      if (cg == 1)
+      if (this.veNro == 1)
       {
         UnityEngine.MonoBehaviour.print("ve1");
         this.kysymys = this.kysymys1;
@@ -136,7 +134,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
       }
       else
       {
-        if (cg == 2)
+        if (this.veNro == 2)
         {
           UnityEngine.MonoBehaviour.print("ve2");
           this.kysymys = this.kysymys2;
@@ -148,7 +146,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
         }
         else
         {
-          if (cg == 3)
+          if (this.veNro == 3)
           {
             UnityEngine.MonoBehaviour.print("ve3");
             this.kysymys = this.kysymys3;
@@ -172,7 +170,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
     }
     else
     {
-      if (cf == 2)
+      if (this.kiekka == 2)
       {
         UnityEngine.MonoBehaviour.print("jatka");
         this.kysymys = this.kysymys4;
@@ -183,7 +181,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
       }
       else
       {
-        if (cf == 3)
+        if (this.kiekka == 3)
         {
           StartCoroutine_Auto(fadeOut());
           this.liikunnanOpe.renderer.enabled = true;
@@ -197,7 +195,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
         }
         else
         {
-          if (cf == 4)
+          if (this.kiekka == 4)
           {
             StartCoroutine_Auto(fadeOut());
             this.kuulgai.renderer.enabled = false;
@@ -211,10 +209,9 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
           }
           else
           {
-            if (cf == 5)
+            if (this.kiekka == 5)
             {
-              int ck = this.veNro;
-              if (ck == 1)
+              if (this.veNro == 1)
               {
                 UnityEngine.MonoBehaviour.print("ve1");
                 this.kysymys = this.kysymys7;
@@ -225,7 +222,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
               }
               else
               {
-                if (ck == 2)
+                if (this.veNro == 2)
                 {
                   UnityEngine.MonoBehaviour.print("ve2");
                   this.kysymys = this.kysymys8;
@@ -237,7 +234,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
                 }
                 else
                 {
-                  if (ck == 3)
+                  if (this.veNro == 3)
                   {
                     UnityEngine.MonoBehaviour.print("ve3");
                     this.kysymys = this.kysymys9;
@@ -253,7 +250,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
             }
             else
             {
-              if (cf == 6)
+              if (this.kiekka == 6)
               {
                 UnityEngine.MonoBehaviour.print("jatka");
                 this.kysymys = this.kysymys10;
@@ -264,10 +261,9 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
               }
               else
               {
-                if (cf == 7)
+                if (this.kiekka == 7)
                 {
-                  int cm = this.veNro;
-                  if (cm == 1)
+                  if (this.veNro == 1)
                   {
                     UnityEngine.MonoBehaviour.print("ve1");
                     this.kysymys = this.kysymys11;
@@ -278,7 +274,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
                   }
                   else
                   {
-                    if (cm == 2)
+                    if (this.veNro == 2)
                     {
                       UnityEngine.MonoBehaviour.print("ve2");
                       this.kysymys = this.kysymys12;
@@ -290,7 +286,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
                     }
                     else
                     {
-                      if (cm == 3)
+                      if (this.veNro == 3)
                       {
                         UnityEngine.MonoBehaviour.print("ve3");
                         this.kysymys = "*täydellinen hiljaisuus*...";
@@ -307,7 +303,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
                 }
                 else
                 {
-                  if (cf == 8)
+                  if (this.kiekka == 8)
                   {
                     UnityEngine.MonoBehaviour.print("jatka");
                     this.kysymys = this.kysymys13;
@@ -318,7 +314,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
                   }
                   else
                   {
-                    if (cf == 9)
+                    if (this.kiekka == 9)
                     {
                       stressiMaara.stressi += vaihtoehdot.lisastressi;
                       UnityEngine.Application.LoadLevel(this.seurLevel);
