@@ -13,7 +13,7 @@ public class merkinKlikkaus : MonoBehaviour
 
 	public virtual void Start()
 	{
-		this.paikka = new Vector3(this.gameObject.transform.position.x, (this.gameObject.transform.position.y + (float)45), this.zAkseli + 10);
+		this.paikka = new Vector3(this.gameObject.transform.position.x, (this.gameObject.transform.position.y + 45), this.zAkseli + 10);
 		this.kameraX = this.gameObject.transform.position.x;
 	}
 

@@ -27,12 +27,12 @@ public class liike : MonoBehaviour
 		if ( this.liikeX )
 		{
 			float hori = (Input.GetAxis("Horizontal") * this.speed) * Time.deltaTime;
-			this.transform.Translate(new Vector3(-hori, 0, (float)0));
+			this.transform.Translate(new Vector3(-hori, 0, 0));
 		}
 		if ( this.liikeY )
 		{
 			float vert = (Input.GetAxis("Vertical") * this.speed) * Time.deltaTime;
-			this.transform.Translate(new Vector3((float)0, (float)0, -vert));
+			this.transform.Translate(new Vector3(0, 0, -vert));
 		}
 		if ( !(this.transform.position.x <= this.vasenReuna) )
 		{

@@ -90,9 +90,9 @@ public class Kamera : MonoBehaviour
 			this.transform.Translate(new Vector3(0, (this.liikeY * Mathf.Sin(this.trlY)), 0));
 			this.timer -= Time.deltaTime;
 			this.aika = UnityBuiltins.parseInt(this.timer);
-			if (((int) (this.aika)) <= 0)
+			if (this.aika <= 0)
 			{
-				lisays = ((int) ((((float) (this.kuvia)) * this.rankaisukerroin)));
+				lisays = (int)(this.kuvia * this.rankaisukerroin);
 				stressiMaara.stressi += lisays;
 				Application.LoadLevel(this.seurLevel);
 			}

@@ -69,9 +69,9 @@ public class Vesisade : MonoBehaviour
 		{
 			this.timer -= Time.deltaTime;
 			this.aika = UnityBuiltins.parseInt(this.timer);
-			if (((int) (this.aika)) <= 0)
+			if (this.aika <= 0)
 			{
-				lisays = ((int) (pisaralaskuri.misses * this.rankaisukerroin));
+				lisays = pisaralaskuri.misses * this.rankaisukerroin;
 				stressiMaara.stressi += lisays;
 				Application.LoadLevel(this.seurLevel);
 			}

@@ -35,32 +35,32 @@ public class kavelijaliike : MonoBehaviour
 	{
 		if (!(this.transform.position.x <= this.moveto.x))
 		{
-			this.renderer.material.mainTextureScale = new Vector2(((float) - 0.33), 1);
-			if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", RuntimeServices.InvokeBinaryOperator("op_Subtraction", Time.time, this.lastUpdate), ((float) 0.2))))
+			this.renderer.material.mainTextureScale = new Vector2(-0.33f, 1);
+			if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", RuntimeServices.InvokeBinaryOperator("op_Subtraction", Time.time, this.lastUpdate), 0.2f)))
 			{
 				switch (this.currFrame)
 				{
 					case 1:
 					{
-						this.renderer.material.mainTextureOffset = new Vector2(((float) 0.33), ((float) 0));
+						this.renderer.material.mainTextureOffset = new Vector2(0.33f, 0);
 						break;
 					}
 					
 					case 2:
 					{
-						this.renderer.material.mainTextureOffset = new Vector2(((float) 0.66), ((float) 0));
+						this.renderer.material.mainTextureOffset = new Vector2(0.66f, 0);
 						break;
 					}
 					
 					case 3:
 					{
-						this.renderer.material.mainTextureOffset = new Vector2(((float) 0.33), ((float) 0));
+						this.renderer.material.mainTextureOffset = new Vector2(0.33f, 0);
 						break;
 					}
 					
 					case 4:
 					{
-						this.renderer.material.mainTextureOffset = new Vector2(((float) 0), ((float) 0));
+						this.renderer.material.mainTextureOffset = new Vector2(0, 0);
 						break;
 					}
 				}
@@ -84,32 +84,32 @@ public class kavelijaliike : MonoBehaviour
 			}
 			else
 			{
-				this.renderer.material.mainTextureScale = new Vector2(((float) 0.33), 1);
-				if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", RuntimeServices.InvokeBinaryOperator("op_Subtraction", Time.time, this.lastUpdate), ((float) 0.2))))
+				this.renderer.material.mainTextureScale = new Vector2(0.33f, 1);
+				if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", RuntimeServices.InvokeBinaryOperator("op_Subtraction", Time.time, this.lastUpdate), 0.2f)))
 				{
 					switch (this.currFrame)
 					{
 						case 1:
 						{
-							this.renderer.material.mainTextureOffset = new Vector2(((float) 0.33), ((float) 0));
+							this.renderer.material.mainTextureOffset = new Vector2(0.33f, 0);
 							break;
 						}
 						
 						case 2:
 						{
-							this.renderer.material.mainTextureOffset = new Vector2(((float) 0.66), ((float) 0));
+							this.renderer.material.mainTextureOffset = new Vector2(0.66f, 0);
 							break;
 						}
 						
 						case 3:
 						{
-							this.renderer.material.mainTextureOffset = new Vector2(((float) 0.33), ((float) 0));
+							this.renderer.material.mainTextureOffset = new Vector2(0.33f, 0);
 							break;
 						}
 						
 						case 4:
 						{
-							this.renderer.material.mainTextureOffset = new Vector2(((float) 0), ((float) 0));
+							this.renderer.material.mainTextureOffset = new Vector2(0, 0);
 							break;
 						}
 					}

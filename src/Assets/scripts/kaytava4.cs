@@ -20,7 +20,7 @@ public class kaytava4 : MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", RuntimeServices.InvokeBinaryOperator("op_Subtraction", Time.time, this.startTime), ((float) 2.5))))
+		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", RuntimeServices.InvokeBinaryOperator("op_Subtraction", Time.time, this.startTime), 2.5f)))
 		{
 			Destroy(this.gameObject);
 		}

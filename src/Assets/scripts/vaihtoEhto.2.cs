@@ -37,7 +37,7 @@ public class ChoiceButton : UnityEngine.MonoBehaviour
     {
       this.valittu = true;
       UnityEngine.GameObject skripti = UnityEngine.GameObject.Find("tekstiObjekti");
-      UnityEngine.TextMesh textMesh = ((UnityEngine.TextMesh)skripti.GetComponent(typeof(UnityEngine.TextMesh)));
+      UnityEngine.TextMesh textMesh = skripti.GetComponent<UnityEngine.TextMesh>();
       if (this.muuta == 1)
       {
         textMesh.text = "Miksi? Ai koska sinun kaltaisesi\nluuseri käskee? Hah, turha luulo!";
@@ -62,7 +62,7 @@ public class ChoiceButton : UnityEngine.MonoBehaviour
         }
       }
       this.audio.PlayOneShot(this.iskuAani);
-      kuulgailiike.paikka = new UnityEngine.Vector3((float)119, (float)-40, (float)90);
+      kuulgailiike.paikka = new UnityEngine.Vector3(119, -40, 90);
       yield return new UnityEngine.WaitForSeconds(3f);
       this.feidaus = true;
       yield return new UnityEngine.WaitForSeconds(this.fadeSpeed + .5f);
