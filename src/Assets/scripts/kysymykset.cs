@@ -98,12 +98,12 @@ public class kysymykset : UnityEngine.MonoBehaviour
     UnityEngine.TextMesh vaihtoehto1 = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(kysymykset.OptionOneObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
     UnityEngine.TextMesh vaihtoehto2 = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(kysymykset.OptionTwoObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
     UnityEngine.TextMesh vaihtoehto3 = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(kysymykset.OptionThreeObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
-    UnityEngine.TextMesh jatko = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(kysymykset.ContinueObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
-    UnityEngine.TextMesh kysmy = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(kysymykset.QuestionObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
-    kysmy.text = "- Jahas, viimeinkin pikku prinsessamme herää unestaan.";
+    UnityEngine.TextMesh jatkoTeksti = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(kysymykset.ContinueObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
+    UnityEngine.TextMesh kysymysTeksti = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(kysymykset.QuestionObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
+    kysymysTeksti.text = "- Jahas, viimeinkin pikku prinsessamme herää unestaan.";
     vaihtoehto1.text = "- Mitä tämä on olevinaan? Miksi minä olen sidottuna?";
     vaihtoehto2.text = "- Mitä aiot tehdä minulle?";
     vaihtoehto3.text = "- ...";
-    jatko.text = "valitse vaihtoehto...";
+    jatkoTeksti.text = "valitse vaihtoehto...";
   }
 }

@@ -36,8 +36,8 @@ public class ChoiceButton : UnityEngine.MonoBehaviour
     if (this.muuta > 0 && !this.valittu)
     {
       this.valittu = true;
-      UnityEngine.GameObject skripti = UnityEngine.GameObject.Find("tekstiObjekti");
-      UnityEngine.TextMesh textMesh = skripti.GetComponent<UnityEngine.TextMesh>();
+      UnityEngine.GameObject tekstiObjekti = UnityEngine.GameObject.Find("tekstiObjekti");
+      UnityEngine.TextMesh textMesh = tekstiObjekti.GetComponent<UnityEngine.TextMesh>();
       if (this.muuta == 1)
       {
         textMesh.text = "Miksi? Ai koska sinun kaltaisesi\nluuseri käskee? Hah, turha luulo!";

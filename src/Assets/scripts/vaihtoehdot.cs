@@ -115,11 +115,11 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
   {
     this.veNro = this.vaihtoehtoNro;
     UnityEngine.MonoBehaviour.print((((("kiekka: " + this.kiekka) + ", ve: ")) + this.veNro));
-    UnityEngine.TextMesh x = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(this.OptionOneObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
-    UnityEngine.TextMesh y = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(this.OptionTwoObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
-    UnityEngine.TextMesh z = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(this.OptionThreeObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
-    UnityEngine.TextMesh @as = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(this.ContinueObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
-    UnityEngine.TextMesh by = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(this.QuestionObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
+    UnityEngine.TextMesh vaihtoehto1 = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(this.OptionOneObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
+    UnityEngine.TextMesh vaihtoehto2 = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(this.OptionTwoObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
+    UnityEngine.TextMesh vaihtoehto3 = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(this.OptionThreeObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
+    UnityEngine.TextMesh jatkoTeksti = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(this.ContinueObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
+    UnityEngine.TextMesh kysymysTeksti = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(this.QuestionObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
     if (this.kiekka == 1)
     {
       if (this.veNro == 1)
@@ -328,11 +328,11 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
       }
     }
     UnityEngine.MonoBehaviour.print("switzi loppu");
-    by.text = this.kysymys;
-    x.text = this.teksti1;
-    y.text = this.teksti2;
-    z.text = this.teksti3;
-    @as.text = this.jatko;
+    kysymysTeksti.text = this.kysymys;
+    vaihtoehto1.text = this.teksti1;
+    vaihtoehto2.text = this.teksti2;
+    vaihtoehto3.text = this.teksti3;
+    jatkoTeksti.text = this.jatko;
   }
   
   public virtual System.Collections.IEnumerator fadeIn()
