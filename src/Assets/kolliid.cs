@@ -19,7 +19,7 @@ public class kollaideriskripti : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider myTrigger)
 	{
-		UnityEngine.MonoBehaviour.print("osui");
+		print("osui");
 		if ( this.siirrySeurEvent )
 		{
 			Application.LoadLevel(this.seurLevel);

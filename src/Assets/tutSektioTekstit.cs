@@ -131,7 +131,7 @@ public class TutorialSequence : MonoBehaviour
 			}
 			default:
 			{
-				print((("error: vaihe " + vaihe)));
+				print("error: vaihe " + this.vaihe);
 				break;
 			}
 		}

@@ -9,6 +9,6 @@ public class poistaPisara : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider myTrigger)
 	{
-		UnityEngine.Object.Destroy(this.gameObject);
+		Destroy(this.gameObject);
 	}
 }

@@ -58,7 +58,7 @@ public class ChoiceButton : UnityEngine.MonoBehaviour
             ChoiceButton.vaihtoehto = this.vaihtoehtoNro;
           }
           else
-            UnityEngine.MonoBehaviour.print("error");
+            print("error");
         }
       }
       this.audio.PlayOneShot(this.iskuAani);

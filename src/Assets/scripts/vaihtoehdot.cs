@@ -114,7 +114,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
   public virtual void paivita()
   {
     this.veNro = this.vaihtoehtoNro;
-    UnityEngine.MonoBehaviour.print((((("kiekka: " + this.kiekka) + ", ve: ")) + this.veNro));
+    print("kiekka: " + this.kiekka + ", ve: " + this.veNro);
     UnityEngine.TextMesh vaihtoehto1 = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(this.OptionOneObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
     UnityEngine.TextMesh vaihtoehto2 = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(this.OptionTwoObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
     UnityEngine.TextMesh vaihtoehto3 = ((UnityEngine.TextMesh)UnityScript.Lang.UnityRuntimeServices.Invoke(this.OptionThreeObject, "GetComponent", new object[] {typeof(UnityEngine.TextMesh)}, typeof(UnityEngine.MonoBehaviour)));
@@ -124,7 +124,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
     {
       if (this.veNro == 1)
       {
-        UnityEngine.MonoBehaviour.print("ve1");
+        print("ve1");
         this.kysymys = this.kysymys1;
         this.teksti1 = string.Empty;
         this.teksti2 = string.Empty;
@@ -136,7 +136,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
       {
         if (this.veNro == 2)
         {
-          UnityEngine.MonoBehaviour.print("ve2");
+          print("ve2");
           this.kysymys = this.kysymys2;
           this.teksti1 = string.Empty;
           this.teksti2 = string.Empty;
@@ -148,7 +148,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
         {
           if (this.veNro == 3)
           {
-            UnityEngine.MonoBehaviour.print("ve3");
+            print("ve3");
             this.kysymys = this.kysymys3;
             this.teksti1 = string.Empty;
             this.teksti2 = string.Empty;
@@ -172,7 +172,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
     {
       if (this.kiekka == 2)
       {
-        UnityEngine.MonoBehaviour.print("jatka");
+        print("jatka");
         this.kysymys = this.kysymys4;
         this.teksti1 = string.Empty;
         this.teksti2 = string.Empty;
@@ -186,7 +186,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
           StartCoroutine_Auto(fadeOut());
           this.liikunnanOpe.renderer.enabled = true;
           StartCoroutine_Auto(fadeIn());
-          UnityEngine.MonoBehaviour.print("jatka");
+          print("jatka");
           this.kysymys = this.kysymys5;
           this.teksti1 = string.Empty;
           this.teksti2 = string.Empty;
@@ -200,7 +200,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
             StartCoroutine_Auto(fadeOut());
             this.kuulgai.renderer.enabled = false;
             StartCoroutine_Auto(fadeIn());
-            UnityEngine.MonoBehaviour.print("jatka");
+            print("jatka");
             this.kysymys = this.kysymys6;
             this.teksti1 = this.vastaus4;
             this.teksti2 = this.vastaus5;
@@ -213,7 +213,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
             {
               if (this.veNro == 1)
               {
-                UnityEngine.MonoBehaviour.print("ve1");
+                print("ve1");
                 this.kysymys = this.kysymys7;
                 this.teksti1 = string.Empty;
                 this.teksti2 = string.Empty;
@@ -224,7 +224,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
               {
                 if (this.veNro == 2)
                 {
-                  UnityEngine.MonoBehaviour.print("ve2");
+                  print("ve2");
                   this.kysymys = this.kysymys8;
                   this.teksti1 = string.Empty;
                   this.teksti2 = string.Empty;
@@ -236,7 +236,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
                 {
                   if (this.veNro == 3)
                   {
-                    UnityEngine.MonoBehaviour.print("ve3");
+                    print("ve3");
                     this.kysymys = this.kysymys9;
                     this.teksti1 = string.Empty;
                     this.teksti2 = string.Empty;
@@ -252,7 +252,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
             {
               if (this.kiekka == 6)
               {
-                UnityEngine.MonoBehaviour.print("jatka");
+                print("jatka");
                 this.kysymys = this.kysymys10;
                 this.teksti1 = this.vastaus6;
                 this.teksti2 = this.vastaus7;
@@ -265,7 +265,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
                 {
                   if (this.veNro == 1)
                   {
-                    UnityEngine.MonoBehaviour.print("ve1");
+                    print("ve1");
                     this.kysymys = this.kysymys11;
                     this.teksti1 = string.Empty;
                     this.teksti2 = string.Empty;
@@ -276,7 +276,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
                   {
                     if (this.veNro == 2)
                     {
-                      UnityEngine.MonoBehaviour.print("ve2");
+                      print("ve2");
                       this.kysymys = this.kysymys12;
                       this.teksti1 = string.Empty;
                       this.teksti2 = string.Empty;
@@ -288,7 +288,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
                     {
                       if (this.veNro == 3)
                       {
-                        UnityEngine.MonoBehaviour.print("ve3");
+                        print("ve3");
                         this.kysymys = "*täydellinen hiljaisuus*...";
                         this.teksti1 = string.Empty;
                         this.teksti2 = string.Empty;
@@ -305,7 +305,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
                 {
                   if (this.kiekka == 8)
                   {
-                    UnityEngine.MonoBehaviour.print("jatka");
+                    print("jatka");
                     this.kysymys = this.kysymys13;
                     this.teksti1 = string.Empty;
                     this.teksti2 = string.Empty;
@@ -327,7 +327,7 @@ public class vaihtoehdot : UnityEngine.MonoBehaviour
         }
       }
     }
-    UnityEngine.MonoBehaviour.print("switzi loppu");
+    print("switzi loppu");
     kysymysTeksti.text = this.kysymys;
     vaihtoehto1.text = this.teksti1;
     vaihtoehto2.text = this.teksti2;
